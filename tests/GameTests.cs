@@ -1,6 +1,9 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
+using Object = UnityEngine.Object;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -9,6 +12,48 @@ public class GameTests
 {
     static string Scene => SceneManager.GetActiveScene().name;
     static GameObject Rocket => GameObject.Find("Rocket");
+    static GameObject[] All(string name) => Object.FindObjectsOfType<GameObject>().Where(g => g.name == name).ToArray();
+    static bool Shown(GameObject thing) => Object.FindObjectsOfType<GameObject>().Contains(thing);
+    static string Words(string name) => GameObject.Find(name).GetComponent<Text>().text;
+
+    static void StartGame(string modeButton)
+    {
+        Program.Boot(1);
+        Program.Do("click Startbutton");
+        Program.Do("click " + modeButton);
+    }
+
+    static GameObject Prefab(string name) => name switch
+    {
+        "Rock" => Object.FindObjectOfType<RockGenerator>().RockPrefab,
+        "Fan2" => Object.FindObjectOfType<Fan2Generator>().Fan2Prefab,
+        _ => Object.FindObjectOfType<Ene2Generator>().EnePrefab.GetComponent<Ene2Controller>().BulletPrefab,
+    };
+
+    /// <summary>Puts a copy of the named prefab at the given distance above the rocket.</summary>
+    static GameObject Place(string prefab, float above) =>
+        Object.Instantiate(Prefab(prefab), Rocket.transform.position + new Vector3(0, above, 0), Quaternion.identity);
+
+    static GameObject ShootAt(string prefab)
+    {
+        var target = Place(prefab, 3);
+        Program.Do("key Space");
+        Program.Do("wait 0.5");
+        Assert.False(Shown(target));
+        Assert.Empty(All("Bullet(Clone)"));
+        return target;
+    }
+
+    /// <summary>One shot left the rocket with its sound and flew up until it was removed above top.</summary>
+    static void AssertOneShotRemovedAbove(float top)
+    {
+        var shot = Assert.Single(All("Bullet(Clone)"));
+        Assert.True(Rocket.GetComponent<AudioSource>().played);
+        Assert.Equal(Rocket.transform.position.x, shot.transform.position.x);
+        Program.Do("wait 3");
+        Assert.False(Shown(shot));
+        Assert.True(shot.transform.position.y > top);
+    }
 
     [Fact]
     public void J1_Startbutton_opens_the_mode_selection()
@@ -32,5 +77,101 @@ public class GameTests
         Assert.Equal(scene, Scene);
         Assert.Equal(1, Time.timeScale);
         Assert.NotNull(Rocket);
+    }
+
+    [Fact]
+    public void J3_easy_rocket_steers_along_x_and_fires_once_per_press()
+    {
+        StartGame("Easybutton");
+        var rocket = Rocket.transform;
+        Program.Do("key DownArrow 10");
+        Assert.Equal(0.64f, rocket.position.x, 3);
+        Program.Do("key UpArrow 110");
+        Assert.Equal(-6.4f, rocket.position.x, 3);
+        Assert.Equal(-8f, rocket.position.y);
+        Program.Do("key Space 30");
+        AssertOneShotRemovedAbove(12);
+    }
+
+    [Fact]
+    public void J4_easy_hazards_fall_and_enemy_rows_fire_then_go()
+    {
+        StartGame("Easybutton");
+        Program.Do("key UpArrow 100");
+        var rock = Assert.Single(All("Rock(Clone)"));
+        var fan = Assert.Single(All("Fan2(Clone)"));
+        foreach (var hazard in new[] { rock, fan })
+        {
+            Assert.InRange(hazard.transform.position.y, 10, 17.99f);
+            Assert.NotEqual(0, hazard.transform.eulerAngles.z);
+        }
+        Program.Do("wait 1");
+        Assert.Equal(2, All("Rock(Clone)").Length);
+        Program.Do("wait 13.1");
+        var row = All("Ene2(Clone)");
+        Assert.Equal(4, row.Select(e => e.transform.position.x).Distinct().Count());
+        Assert.All(row, e => Assert.Equal(18, e.transform.position.y));
+        Assert.All(row, e => Assert.Contains(e.transform.position.x, new[] { -8f, -4f, 0f, 4f, 8f }));
+        Program.Do("wait 2");
+        Assert.All(All("Bullet2(Clone)"), b => Assert.True(b.transform.position.y < 18));
+        Assert.Equal(4, All("Bullet2(Clone)").Length);
+        Program.Do("wait 8");
+        Assert.Empty(All("Ene2(Clone)"));
+        Program.Do("wait 20");
+        Assert.Equal(4, All("Ene2(Clone)").Length);
+    }
+
+    [Fact]
+    public void J5_easy_shots_clear_rocks_and_score_on_Fan2()
+    {
+        StartGame("Easybutton");
+        ShootAt("Rock");
+        Assert.Equal("Score;0000", Words("Score"));
+        ShootAt("Fan2");
+        Assert.Equal("Score;0010", Words("Score"));
+        ShootAt("Fan2");
+        Assert.Equal("Score;0020", Words("Score"));
+    }
+
+    [Theory]
+    [InlineData("Easybutton", "Rock")]
+    [InlineData("Easybutton", "Fan2")]
+    [InlineData("Easybutton", "Bullet2")]
+    [InlineData("Easybutton", "key UpArrow 150", "Wall")]
+    [InlineData("Easybutton", "key DownArrow 150", "Wall2")]
+    public void J6_a_hazard_on_the_rocket_ends_the_run(string modeButton, string hazard, string wall = null)
+    {
+        StartGame(modeButton);
+        GameObject hit = wall == null ? Place(hazard, 0) : GameObject.Find(wall);
+        foreach (var command in wall == null ? new[] { "wait 0.1" } : hazard.Split(';')) Program.Do(command);
+        Assert.True(hit.GetComponent<AudioSource>().played);
+        Assert.Null(Rocket);
+        string suffix = modeButton == "Easybutton" ? "2" : "";
+        foreach (var name in new[] { "GameOver", "Retrybutton", "SelectMbutton" }) Assert.NotNull(GameObject.Find(name + suffix));
+        Assert.Equal(0, Time.timeScale);
+        var before = Object.FindObjectsOfType<GameObject>();
+        Program.Do("wait 2");
+        Assert.Subset(before.ToHashSet(), Object.FindObjectsOfType<GameObject>().ToHashSet());
+    }
+
+    [Theory]
+    [InlineData("Easybutton", "GameEasy", "2", "Fan2", "Rock", "Score;")]
+    public void J7_game_over_buttons_retry_afresh_or_go_to_the_title(string modeButton, string scene, string suffix, string scoring, string hazard, string score)
+    {
+        StartGame(modeButton);
+        Assert.StartsWith("no button Retrybutton" + suffix, Program.Do("click Retrybutton" + suffix));
+        ShootAt(scoring);
+        Assert.NotEqual(score + "0000", Words("Score"));
+        Place(hazard, 0);
+        Program.Do("wait 0.1");
+        Program.Do("click Retrybutton" + suffix);
+        Program.Do("wait 0.1");
+        Assert.Equal(scene, Scene);
+        Assert.Equal(1, Time.timeScale);
+        Assert.Equal(score + "0000", Words("Score"));
+        Place(hazard, 0);
+        Program.Do("wait 0.1");
+        Program.Do("click SelectMbutton" + suffix);
+        Assert.Equal("TitleScene", Scene);
     }
 }
