@@ -27,7 +27,11 @@ public class GameTests
     {
         "Rock" => Object.FindObjectOfType<RockGenerator>().RockPrefab,
         "Fan2" => Object.FindObjectOfType<Fan2Generator>().Fan2Prefab,
-        _ => Object.FindObjectOfType<Ene2Generator>().EnePrefab.GetComponent<Ene2Controller>().BulletPrefab,
+        "Bullet2" => Object.FindObjectOfType<Ene2Generator>().EnePrefab.GetComponent<Ene2Controller>().BulletPrefab,
+        "Fan" => Object.FindObjectOfType<FanGenerator>().fanPrefab,
+        "Life" => Object.FindObjectOfType<LifeGenerator>().LifePrefab,
+        "Ene" => Object.FindObjectOfType<EneController2>().EnePrefab,
+        _ => Object.FindObjectOfType<EneController2>().EnePrefab.GetComponent<EneController>().BulletPrefab,
     };
 
     /// <summary>Puts a copy of the named prefab at the given distance above the rocket.</summary>
@@ -139,7 +143,14 @@ public class GameTests
     [InlineData("Easybutton", "Bullet2")]
     [InlineData("Easybutton", "key UpArrow 150", "Wall")]
     [InlineData("Easybutton", "key DownArrow 150", "Wall2")]
-    public void J6_a_hazard_on_the_rocket_ends_the_run(string modeButton, string hazard, string wall = null)
+    [InlineData("Hardbutton", "Fan")]
+    [InlineData("Hardbutton", "Ene")]
+    [InlineData("Hardbutton", "Bullet3")]
+    [InlineData("Hardbutton", "key LeftArrow 80", "Wall3")]
+    [InlineData("Hardbutton", "key RightArrow 80", "Wall4")]
+    [InlineData("Hardbutton", "key RightArrow 64;key UpArrow 200", "Wall5")]
+    [InlineData("Hardbutton", "key DownArrow 40", "Wall6")]
+    public void J6_J11_a_hazard_on_the_rocket_ends_the_run(string modeButton, string hazard, string wall = null)
     {
         StartGame(modeButton);
         GameObject hit = wall == null ? Place(hazard, 0) : GameObject.Find(wall);
@@ -156,7 +167,8 @@ public class GameTests
 
     [Theory]
     [InlineData("Easybutton", "GameEasy", "2", "Fan2", "Rock", "Score;")]
-    public void J7_game_over_buttons_retry_afresh_or_go_to_the_title(string modeButton, string scene, string suffix, string scoring, string hazard, string score)
+    [InlineData("Hardbutton", "GameHard", "", "Life", "Fan", "Score")]
+    public void J7_J12_game_over_buttons_retry_afresh_or_go_to_the_title(string modeButton, string scene, string suffix, string scoring, string hazard, string score)
     {
         StartGame(modeButton);
         Assert.StartsWith("no button Retrybutton" + suffix, Program.Do("click Retrybutton" + suffix));
@@ -173,5 +185,59 @@ public class GameTests
         Program.Do("wait 0.1");
         Program.Do("click SelectMbutton" + suffix);
         Assert.Equal("TitleScene", Scene);
+    }
+
+    [Fact]
+    public void J8_hard_rocket_steers_four_ways_and_fires()
+    {
+        StartGame("Hardbutton");
+        var rocket = Rocket.transform;
+        Program.Do("key LeftArrow 50");
+        Program.Do("key RightArrow 10");
+        Assert.Equal(-6f, rocket.position.x, 3);
+        Program.Do("key UpArrow 10");
+        Assert.Equal(-8.5f, rocket.position.y, 3);
+        Program.Do("key DownArrow 20");
+        Assert.Equal(-11.5f, rocket.position.y, 3);
+        Program.Do("key Space");
+        AssertOneShotRemovedAbove(17);
+    }
+
+    [Fact]
+    public void J9_hard_hazards_fall_and_enemy_rows_fire_then_drift_down()
+    {
+        StartGame("Hardbutton");
+        Program.Do("key RightArrow 64");
+        Program.Do("wait 0.5");
+        var fan = Assert.Single(All("Fan(Clone)"));
+        Assert.InRange(fan.transform.position.y, 5, 16.99f);
+        Assert.NotEqual(0, fan.transform.eulerAngles.z);
+        Assert.Empty(All("Life(Clone)"));
+        Program.Do("wait 4");
+        Assert.Single(All("Life(Clone)"));
+        var row = All("Ene(Clone)");
+        Assert.Equal(6, row.Select(e => e.transform.position.x).Distinct().Count());
+        Assert.All(row, e => Assert.Equal(17, e.transform.position.y));
+        Program.Do("wait 3");
+        Assert.NotEmpty(All("Bullet3(Clone)"));
+        Assert.All(row, e => Assert.Equal(17, e.transform.position.y));
+        Program.Do("wait 8");
+        Assert.All(row, e => Assert.True(e.transform.position.y < 17));
+        Program.Do("wait 4");
+        Assert.Equal(6, All("Ene(Clone)").Count(e => e.transform.position.y == 17));
+    }
+
+    [Fact]
+    public void J10_hard_shots_explode_fans_and_score_on_life_pickups()
+    {
+        StartGame("Hardbutton");
+        var fan = ShootAt("Fan");
+        var explosion = Assert.Single(All("Explosion(Clone)"));
+        Assert.Equal(0, explosion.transform.position.x);
+        Assert.InRange(explosion.transform.position.y, -10, fan.transform.position.y);
+        ShootAt("Life");
+        Assert.Equal("Score0015", Words("Score"));
+        ShootAt("Life");
+        Assert.Equal("Score0030", Words("Score"));
     }
 }
