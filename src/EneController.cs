@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// GameHard enemy that fires for a window and then drifts downward without limit.
+/// GameHard enemy that fires for a window and then drifts downward until it leaves the screen.
 /// </summary>
 public class EneController : MonoBehaviour
 {
@@ -24,7 +24,7 @@ public class EneController : MonoBehaviour
 
             yield return new WaitForSeconds(3);
         }
-        // Movement starts only once firing ends; the enemy never removes itself.
+        // Movement starts only once firing ends; the enemy removes itself below -17.
         StartCoroutine(MoveEnemy());
     }
     IEnumerator MoveEnemy()
@@ -33,6 +33,10 @@ public class EneController : MonoBehaviour
         {
             // Moves eneMove units per second downward, 10 by default.
             transform.Translate(Vector3.down * eneMove * Time.deltaTime);
+            if (transform.position.y < -17)
+            {
+                Destroy(gameObject);
+            }
 
 
             yield return null;

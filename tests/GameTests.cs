@@ -225,6 +225,7 @@ public class GameTests
         Assert.All(row, e => Assert.True(e.transform.position.y < 17));
         Program.Do("wait 4");
         Assert.Equal(6, All("Ene(Clone)").Count(e => e.transform.position.y == 17));
+        Assert.All(row, e => Assert.False(Shown(e)));
     }
 
     [Fact]
