@@ -11,8 +11,8 @@ public class BulletController : MonoBehaviour
     }
     void Update()
     {
-        // The step is a fixed 0.2 units per frame, so the shot's speed follows the frame rate.
-        transform.Translate(0, 0.2f, 0);
+        // The step is a fixed 0.2 units per frame at timeScale 1, so the shot's speed follows the frame rate.
+        transform.Translate(0, 0.2f * Time.timeScale, 0);
         if (transform.position.y > 12)
         {
             Destroy(gameObject);

@@ -12,7 +12,7 @@ public class BulletController2 : MonoBehaviour
     }
     void Update()
     {
-        transform.Translate(0, 0.2f, 0);
+        transform.Translate(0, 0.2f * Time.timeScale, 0);
         if (transform.position.y > 17)
         {
             Destroy(gameObject);

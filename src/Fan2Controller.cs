@@ -13,7 +13,7 @@ public class Fan2Controller : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Per-frame fall is 0.01..0.11 units, so speed depends on the frame rate.
+        // Per-frame fall is 0.01..0.11 units at timeScale 1, so speed depends on the frame rate.
         fallSpeed = 0.01f + 0.1f * Random.value;
         rotSpeed = 5f + 3f * Random.value;
     }
@@ -22,8 +22,8 @@ public class Fan2Controller : MonoBehaviour
     void Update()
     {
 
-        transform.Translate(0, -fallSpeed, 0, Space.World);
-        transform.Rotate(0, 0, rotSpeed);
+        transform.Translate(0, -fallSpeed * Time.timeScale, 0, Space.World);
+        transform.Rotate(0, 0, rotSpeed * Time.timeScale);
 
         // Objects below -18 are off screen and removed.
         if (transform.position.y < -18)

@@ -11,7 +11,7 @@ public class FanController : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Fall is 0.01..0.16 units and spin 3..6 degrees per frame, faster than in Easy.
+        // Fall is 0.01..0.16 units and spin 3..6 degrees per frame at timeScale 1, faster than in Easy.
         fallSpeed = 0.01f + 0.15f * Random.value;
         rotSpeed = 3f + 3f * Random.value;
     }
@@ -19,8 +19,8 @@ public class FanController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        transform.Translate(0, -fallSpeed, 0, Space.World);
-        transform.Rotate(0, 0, rotSpeed);
+        transform.Translate(0, -fallSpeed * Time.timeScale, 0, Space.World);
+        transform.Rotate(0, 0, rotSpeed * Time.timeScale);
 
         if (transform.position.y < -17)
         {

@@ -11,7 +11,7 @@ public class LifeController : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Fall is 0.02..0.17 units per frame; spin uses the same small range, so turning is slow.
+        // Fall is 0.02..0.17 units per frame at timeScale 1; spin uses the same small range, so turning is slow.
         fallSpeed = 0.02f + 0.15f * Random.value;
         rotSpeed = 0.02f + 0.15f * Random.value;
     }
@@ -19,8 +19,8 @@ public class LifeController : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        transform.Translate(0, -fallSpeed, 0, Space.World);
-        transform.Rotate(0, 0, rotSpeed);
+        transform.Translate(0, -fallSpeed * Time.timeScale, 0, Space.World);
+        transform.Rotate(0, 0, rotSpeed * Time.timeScale);
 
         if (transform.position.y < -17)
         {

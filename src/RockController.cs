@@ -12,7 +12,7 @@ public class RockController : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Fall is 0.01..0.11 units and spin 5..8 degrees per frame, both frame-rate dependent.
+        // Fall is 0.01..0.11 units and spin 5..8 degrees per frame at timeScale 1, both frame-rate dependent.
         fallSpeed = 0.01f + 0.1f * Random.value;
         rotSpeed = 5f + 3f * Random.value;
     }
@@ -21,8 +21,8 @@ public class RockController : MonoBehaviour
     void Update()
     {
         
-        transform.Translate(0, -fallSpeed, 0, Space.World);
-        transform.Rotate(0, 0, rotSpeed);
+        transform.Translate(0, -fallSpeed * Time.timeScale, 0, Space.World);
+        transform.Rotate(0, 0, rotSpeed * Time.timeScale);
 
         // Rocks are removed below -14, earlier than Fan2 at -18.
         if (transform.position.y < -14)

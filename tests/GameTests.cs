@@ -141,18 +141,19 @@ public class GameTests
     [InlineData("Easybutton", "Rock")]
     [InlineData("Easybutton", "Fan2")]
     [InlineData("Easybutton", "Bullet2")]
-    [InlineData("Easybutton", "key UpArrow 150", "Wall")]
+    [InlineData("Easybutton", "key UpArrow 140;key Space;key UpArrow 10", "Wall")]
     [InlineData("Easybutton", "key DownArrow 150", "Wall2")]
     [InlineData("Hardbutton", "Fan")]
     [InlineData("Hardbutton", "Ene")]
     [InlineData("Hardbutton", "Bullet3")]
-    [InlineData("Hardbutton", "key LeftArrow 80", "Wall3")]
+    [InlineData("Hardbutton", "key LeftArrow 60;key Space;key LeftArrow 20", "Wall3")]
     [InlineData("Hardbutton", "key RightArrow 80", "Wall4")]
     [InlineData("Hardbutton", "key RightArrow 64;key UpArrow 200", "Wall5")]
     [InlineData("Hardbutton", "key DownArrow 40", "Wall6")]
     public void J6_J11_a_hazard_on_the_rocket_ends_the_run(string modeButton, string hazard, string wall = null)
     {
         StartGame(modeButton);
+        if (modeButton == "Hardbutton") Place("Life", 5);
         GameObject hit = wall == null ? Place(hazard, 0) : GameObject.Find(wall);
         foreach (var command in wall == null ? new[] { "wait 0.1" } : hazard.Split(';')) Program.Do(command);
         Assert.True(hit.GetComponent<AudioSource>().played);
@@ -160,9 +161,10 @@ public class GameTests
         string suffix = modeButton == "Easybutton" ? "2" : "";
         foreach (var name in new[] { "GameOver", "Retrybutton", "SelectMbutton" }) Assert.NotNull(GameObject.Find(name + suffix));
         Assert.Equal(0, Time.timeScale);
-        var before = Object.FindObjectsOfType<GameObject>();
+        var before = Object.FindObjectsOfType<GameObject>().ToDictionary(g => g, g => (g.transform.position, g.transform.eulerAngles));
         Program.Do("wait 2");
-        Assert.Subset(before.ToHashSet(), Object.FindObjectsOfType<GameObject>().ToHashSet());
+        Assert.Subset(before.Keys.ToHashSet(), Object.FindObjectsOfType<GameObject>().ToHashSet());
+        Assert.All(before, thing => Assert.Equal(thing.Value, (thing.Key.transform.position, thing.Key.transform.eulerAngles)));
     }
 
     [Theory]
