@@ -10,7 +10,7 @@ public class Ene2Controller : MonoBehaviour
     public float shootTime = 10.0f;
     public GameObject BulletPrefab;
     public float startInterval = 1.8f;
-    IEnumerator ShootBullets2()
+    IEnumerator ShootBullets()
     {
         float startTime = Time.time;
         yield return new WaitForSeconds(startInterval);
@@ -29,6 +29,6 @@ public class Ene2Controller : MonoBehaviour
 
     void Start()
     {
-        StartCoroutine(ShootBullets2());
+        StartCoroutine(ShootBullets());
     }
 }

@@ -31,14 +31,14 @@ public class Ene2Generator : MonoBehaviour
         {
             yield return new WaitForSeconds(appearTime);
 
-            // Random.Range with ints excludes the upper bound, so x is 0..4 and exactly one column
+            // Random.Range with ints excludes the upper bound, so gap is 0..4 and exactly one column
             // stays empty.
-            int x = Random.Range(0, 5);
-            for (int y = 0; y < 5; y++)
+            int gap = Random.Range(0, 5);
+            for (int column = 0; column < 5; column++)
             {
-                if (y != x)
+                if (column != gap)
                 {
-                    GameObject enemy = Instantiate(EnePrefab, positions[y], Quaternion.identity);
+                    GameObject enemy = Instantiate(EnePrefab, positions[column], Quaternion.identity);
                     Ene2Controller enemyController = enemy.GetComponent<Ene2Controller>();
                     // Lifetime is read from each spawned enemy, so changing shootTime on the
                     // prefab also changes how long it stays.

@@ -33,15 +33,15 @@ public class EneController2 : MonoBehaviour
         {
             yield return new WaitForSeconds(appearTime);
 
-            // x is 0..6 because the int upper bound is excluded, so six enemies spawn.
-            int x = Random.Range(0, 7);
-            for (int y = 0; y < 7; y++)
+            // gap is 0..6 because the int upper bound is excluded, so six enemies spawn.
+            int gap = Random.Range(0, 7);
+            for (int column = 0; column < 7; column++)
             {
-                if (y != x)
+                if (column != gap)
                 {                    
                     // Unlike Ene2Generator, it schedules no removal; the enemies handle their own
                     // fate.
-                    Instantiate(EnePrefab, positions[y], Quaternion.identity);
+                    Instantiate(EnePrefab, positions[column], Quaternion.identity);
 
                 }
             }
