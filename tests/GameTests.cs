@@ -7,7 +7,7 @@ using Object = UnityEngine.Object;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>One test a job of ../shared/JOBS.md, played through the start as a player would.</summary>
+/// <summary>One test a job, played through the start as a player would.</summary>
 public class GameTests
 {
     static string Scene => SceneManager.GetActiveScene().name;
@@ -60,7 +60,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J1_Startbutton_opens_the_mode_selection()
+    public void Startbutton_opens_the_mode_selection()
     {
         Program.Boot(1);
         Assert.StartsWith("no button Easybutton is on screen", Program.Do("click Easybutton"));
@@ -72,7 +72,7 @@ public class GameTests
     [Theory]
     [InlineData("Easybutton", "GameEasy")]
     [InlineData("Hardbutton", "GameHard")]
-    public void J2_mode_buttons_start_their_game_with_time_running(string button, string scene)
+    public void Mode_buttons_start_their_game_with_time_running(string button, string scene)
     {
         Program.Boot(1);
         Program.Do("click Startbutton");
@@ -84,7 +84,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J3_easy_rocket_steers_along_x_and_fires_once_per_press()
+    public void Easy_rocket_steers_along_x_and_fires_once_per_press()
     {
         StartGame("Easybutton");
         var rocket = Rocket.transform;
@@ -98,7 +98,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J4_easy_hazards_fall_and_enemy_rows_fire_then_go()
+    public void Easy_hazards_fall_and_enemy_rows_fire_then_go()
     {
         StartGame("Easybutton");
         Program.Do("key UpArrow 100");
@@ -126,7 +126,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J5_easy_shots_clear_rocks_and_score_on_Fan2()
+    public void Easy_shots_clear_rocks_and_score_on_Fan2()
     {
         StartGame("Easybutton");
         ShootAt("Rock");
@@ -150,7 +150,7 @@ public class GameTests
     [InlineData("Hardbutton", "key RightArrow 80", "Wall4")]
     [InlineData("Hardbutton", "key RightArrow 64;key UpArrow 200", "Wall5")]
     [InlineData("Hardbutton", "key DownArrow 40", "Wall6")]
-    public void J6_J11_a_hazard_on_the_rocket_ends_the_run(string modeButton, string hazard, string wall = null)
+    public void A_hazard_on_the_rocket_ends_the_run(string modeButton, string hazard, string wall = null)
     {
         StartGame(modeButton);
         if (modeButton == "Hardbutton") Place("Life", 5);
@@ -170,7 +170,7 @@ public class GameTests
     [Theory]
     [InlineData("Easybutton", "GameEasy", "2", "Fan2", "Rock", "Score;")]
     [InlineData("Hardbutton", "GameHard", "", "Life", "Fan", "Score")]
-    public void J7_J12_game_over_buttons_retry_afresh_or_go_to_the_title(string modeButton, string scene, string suffix, string scoring, string hazard, string score)
+    public void Game_over_buttons_retry_afresh_or_go_to_the_title(string modeButton, string scene, string suffix, string scoring, string hazard, string score)
     {
         StartGame(modeButton);
         Assert.StartsWith("no button Retrybutton" + suffix, Program.Do("click Retrybutton" + suffix));
@@ -190,7 +190,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J8_hard_rocket_steers_four_ways_and_fires()
+    public void Hard_rocket_steers_four_ways_and_fires()
     {
         StartGame("Hardbutton");
         var rocket = Rocket.transform;
@@ -206,7 +206,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J9_hard_hazards_fall_and_enemy_rows_fire_then_drift_down()
+    public void Hard_hazards_fall_and_enemy_rows_fire_then_drift_down()
     {
         StartGame("Hardbutton");
         Program.Do("key RightArrow 64");
@@ -231,7 +231,7 @@ public class GameTests
     }
 
     [Fact]
-    public void J10_hard_shots_explode_fans_and_score_on_life_pickups()
+    public void Hard_shots_explode_fans_and_score_on_life_pickups()
     {
         StartGame("Hardbutton");
         var fan = ShootAt("Fan");
